@@ -1,0 +1,17 @@
+using Eltavan.Tweaker.DataTransfer;
+using Eltavan.Tweaker.Patch;
+
+namespace Eltavan.Tweaker.Config
+{
+    internal class PageExpeditionResult : ConfigBaseSingle<Eltavan.Tweaker.DataTransfer.PageExpeditionResult>
+    {
+        public override void OnConfigLoaded()
+        {
+            if (Config.internalEnabled)
+            {
+                BasePlugin.Instance.PatchAll(typeof(CM_PageExpeditionFail_Setup));
+                BasePlugin.Instance.PatchAll(typeof(CM_PageExpeditionSuccess_Setup));
+            }
+        }
+    }
+}
