@@ -9,8 +9,8 @@ namespace Eltavan.Tweaker.Config
         {
             if (Config.internalEnabled)
             {
-                BasePlugin.Instance.PatchAll(typeof(CM_PageExpeditionFail_Setup));
-                BasePlugin.Instance.PatchAll(typeof(CM_PageExpeditionSuccess_Setup));
+                BasePlugin.harmony.PatchAll(typeof(CM_PageExpeditionFail_Setup));
+                BasePlugin.harmony.PatchAll(typeof(CM_PageExpeditionSuccess_Setup));
             }
         }
     }

@@ -1,5 +1,5 @@
 using Agents;
-using Eltavan.Tweaker.Core.ConfigManager;
+using static Eltavan.Tweaker.Core.ConfigManager;
 using Enemies;
 using HarmonyLib;
 

@@ -4,7 +4,7 @@ class Mod
 {
 	public static void Awake()
 	{
-		Config.LoadAll();
+		ConfigManager.LoadAll();
 		Patch.RegisterAll();
 	}
 }
