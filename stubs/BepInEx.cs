@@ -61,7 +61,7 @@ namespace BepInEx.Configuration
                 lines.Add($"[{section}]");
                 i = lines.Count;
             }
-            for (; start >= 0 && i < lines.Count && !lines[i].TrimStart().StartsWith('['); i++)
+            for (; i < lines.Count && !lines[i].TrimStart().StartsWith('['); i++)
             {
                 var pair = lines[i].Split('=', 2);
                 if (pair.Length == 2 && pair[0].Trim() == key)
