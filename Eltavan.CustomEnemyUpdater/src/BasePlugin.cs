@@ -41,7 +41,7 @@ namespace Eltavan.CustomEnemyUpdater
                 )
             };
             Harmony harmony = new Harmony("com.Eltavan.CustomEnemyUpdater");
-            harmony.Patch(typeof(EnemyUpdateManager).GetMethod("Setup"), postfix: new HarmonyMethod(typeof(BasePlugin), "Setup", null));
+            harmony.Patch(typeof(EnemyUpdateManager).GetMethod("Setup"), postfix: new HarmonyMethod(typeof(BasePlugin), "Setup"));
         }
 
         public static void Setup(EnemyUpdateManager __instance)
